@@ -107,7 +107,7 @@ namespace NiFiFlow
             if (diParent.Exists)
             {
                 fileTimeStamp = diParent.LastWriteTime.ToString();
-                FileInfo fiFlow = new FileInfo(filePath + "\\flow.xml.gz");
+                FileInfo fiFlow = new FileInfo(Path.Combine(filePath, "flow.xml.gz"));
                 if (fiFlow.Exists)
                 {
                     fileDir = fiFlow.Directory.Name;

@@ -171,7 +171,7 @@ namespace NiFiFlow
             if (pInfoFolder.Exists)
             {
                 string flowTxt;
-                ClsZvar.Zfunc.UnzipGzip(filePath + "\\flow.xml.gz", out flowTxt);
+                ClsZvar.Zfunc.UnzipGzip(Path.Combine(filePath, "flow.xml.gz"), out flowTxt);
                 if (flowTxt.Length > 0)
                 {
                     validFile = true;

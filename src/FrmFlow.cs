@@ -32,6 +32,7 @@ namespace NiFiFlow
     public FrmFlow()
     {
       InitializeComponent();
+      TVflows.PathSeparator = Path.DirectorySeparatorChar.ToString();
 
       Control.CheckForIllegalCrossThreadCalls = false;
 
@@ -211,11 +212,11 @@ namespace NiFiFlow
       TTform.SetToolTip(LabelFileSelected, LabelFileSelected.Text);
     }
     // ===========================================================================================================
-    // A TreeView Node full path sometimes is displayed as double '\\'. The struc needs a single '\'.
+    // A TreeView Node full path sometimes is displayed with a double path separator. The struc needs a single one.
     // ===========================================================================================================
     private string AdjustedFullPath(in TreeNode pNode)
     {
-      return pNode.FullPath.Replace(@"\\", @"\");
+      return pNode.FullPath.Replace(TVflows.PathSeparator + TVflows.PathSeparator, TVflows.PathSeparator);
     }
     // ===========================================================================================================
     // Manipulate button visibility, dependending the content applies
@@ -324,7 +325,7 @@ namespace NiFiFlow
     {
       int nifiPid = 0;
       DirectoryInfo Z = new DirectoryInfo(FlowStruc.NifiDirConfig);
-      FileInfo f = new FileInfo(Z.Parent.FullName + @"\run\nifi.pid"); // one level upper from \conf
+      FileInfo f = new FileInfo(Path.Combine(Z.Parent.FullName, "run", "nifi.pid")); // one level upper from \conf
       if (f.Exists)
       {
         using (FileStream R = new FileStream(f.FullName, FileMode.Open, FileAccess.Read))
@@ -404,7 +405,7 @@ namespace NiFiFlow
       }
       if (pFolder.Contains(FlowStruc.NifiFlowLocal))
       {
-        if (pFolder.Split('\\').Length > FlowStruc.NifiFlowLocal.Split('\\').Length)
+        if (pFolder.Split(Path.DirectorySeparatorChar).Length > FlowStruc.NifiFlowLocal.Split(Path.DirectorySeparatorChar).Length)
         {
           ToolStripMenuItem delTsmi = new ToolStripMenuItem("Delete");
           delTsmi.ToolTipText = "Delete directory or file, no cascading when a directory is selected";
@@ -429,7 +430,7 @@ namespace NiFiFlow
       {
         if (pFolder.Contains(FlowStruc.NifiFlowBackup))
         {
-          if (pFolder.Split('\\').Length > FlowStruc.NifiFlowBackup.Split('\\').Length)
+          if (pFolder.Split(Path.DirectorySeparatorChar).Length > FlowStruc.NifiFlowBackup.Split(Path.DirectorySeparatorChar).Length)
           {
             ToolStripMenuItem delTsmi = new ToolStripMenuItem("Delete");
             delTsmi.Click += new EventHandler(CMSTVflows_Delete_Click);
@@ -599,12 +600,12 @@ namespace NiFiFlow
       ClsNodeTag nt;
 
       // 2019-06-19 Nodes creation optimalization
-      String root = FlowStruc.NifiFlowLocal.Split('\\').GetValue(0).ToString().Replace(("\\"), "");
+      String root = FlowStruc.NifiFlowLocal.Split(Path.DirectorySeparatorChar).GetValue(0).ToString().Replace(TVflows.PathSeparator, "");
 
       // adding all drives on the PC/Notebook to the tree
       foreach (DriveInfo drive in driveInfo)
       {
-        if (root.Equals(drive.Name.Replace(("\\"), "")) | pAll)
+        if (root.Equals(drive.Name.Replace(TVflows.PathSeparator, "")) | pAll)
         {
           TN = new TreeNode(drive.Name);
           TN.Name = drive.Name;
@@ -634,7 +635,7 @@ namespace NiFiFlow
           di = new DirectoryInfo(FlowStruc.NifiFlowLocal);
           if (di.Exists)
           {
-            pathLevels = FlowStruc.NifiFlowLocal.Split('\\').Length;
+            pathLevels = FlowStruc.NifiFlowLocal.Split(Path.DirectorySeparatorChar).Length;
             if (pathLevels > 1)
             {
               string path = MakeTargetPath(FlowStruc.NifiFlowLocal, 1);
@@ -653,7 +654,7 @@ namespace NiFiFlow
                 di = new DirectoryInfo(FlowStruc.NifiFlowBackup);
                 if (di.Exists)
                 {
-                  pathLevels = FlowStruc.NifiFlowBackup.Split('\\').Length;
+                  pathLevels = FlowStruc.NifiFlowBackup.Split(Path.DirectorySeparatorChar).Length;
                   if (pathLevels > 1)
                   {
                     path = MakeTargetPath(FlowStruc.NifiFlowBackup, 1);
@@ -676,7 +677,7 @@ namespace NiFiFlow
                 di = new DirectoryInfo(FlowStruc.NifiDirConfig);
                 if (di.Exists)
                 {
-                  pathLevels = FlowStruc.NifiDirConfig.Split('\\').Length;
+                  pathLevels = FlowStruc.NifiDirConfig.Split(Path.DirectorySeparatorChar).Length;
                   if (pathLevels > 1)
                   {
                     path = MakeTargetPath(FlowStruc.NifiDirConfig, 1);
@@ -712,13 +713,13 @@ namespace NiFiFlow
     private string MakeTargetPath(string nifiPath, int Level)
     {
       StringBuilder S = new StringBuilder();
-      Array split = nifiPath.Split('\\');
+      Array split = nifiPath.Split(Path.DirectorySeparatorChar);
 
       for (int i = 0; i < Level; i++)
       {
         S.Append(split.GetValue(i));
         if ((i < Level - 1) || (i == 0))
-          S.Append(@"\");
+          S.Append(Path.DirectorySeparatorChar);
       }
       return S.ToString();
     }
@@ -923,7 +924,7 @@ namespace NiFiFlow
           switch (nt.PnodeType)
           {
             case ClsZvar.EnumNodeType.drive:
-            case ClsZvar.EnumNodeType.directory:
+            case ClsZvar.EnumNodeType.folder:
               TN.SelectedImageIndex = 0;
               DisplayAndSetFileDirInfo(nt.PfolderName);
               DisplayBottomButtons(ClsZvar.EnumFileType.other);
@@ -944,7 +945,7 @@ namespace NiFiFlow
           switch (nt.PnodeType)
           {
             case ClsZvar.EnumNodeType.drive:
-            case ClsZvar.EnumNodeType.directory:
+            case ClsZvar.EnumNodeType.folder:
               DisplayAndSetFileDirInfo(nt.PfolderName);
               DisplayBottomButtons(ClsZvar.EnumFileType.other);
               break;
@@ -982,7 +983,7 @@ namespace NiFiFlow
     // ===========================================================================================================
     private TreeNode GetTreeviewNode(string pPath)
     {
-      Array arr = pPath.Split('\\');
+      Array arr = pPath.Split(Path.DirectorySeparatorChar);
       string pNode = arr.GetValue(arr.Length - 1).ToString();
       TreeNode[] TN = TVflows.Nodes.Find(pNode, true);
 
@@ -1213,7 +1214,7 @@ namespace NiFiFlow
              "Pull from NiFi config and store at Local flow directory", "enter subdir here", -1, -1);
       if (sDir.Length > 0)
       {
-        string targetDir = ClsZvar.FlowStruc.NifiFlowLocal + @"\" + sDir;
+        string targetDir = ClsZvar.FlowStruc.NifiFlowLocal + Path.DirectorySeparatorChar + sDir;
         if (MessageBox.Show("You are sure pulling from config?\n\n" + targetDir,
             "(Pulling from config) NiFi Flow Manager 1.0 (© 2019)", MessageBoxButtons.OKCancel) == DialogResult.OK)
         {
@@ -1225,7 +1226,7 @@ namespace NiFiFlow
               directoryInfo.Create(); // subdirectory is created when not already exists
             }
             FileInfo f = new FileInfo(fullFileName);
-            f.CopyTo(targetDir + @"\" + fileName, true);
+            f.CopyTo(targetDir + Path.DirectorySeparatorChar + fileName, true);
             Zfunc.DisplayHelpMessage("Pull from Nifi config done.");
           }
           catch (Exception ex)
@@ -1249,7 +1250,7 @@ namespace NiFiFlow
              "Push to NiFi config", "ba_" + SaveNode.Parent.Text, -1, -1);
       if (sDir.Length > 0)
       {
-        string targetDir = ClsZvar.FlowStruc.NifiFlowBackup + @"\" + sDir;
+        string targetDir = ClsZvar.FlowStruc.NifiFlowBackup + Path.DirectorySeparatorChar + sDir;
         if (MessageBox.Show("You are sure pushing to config?\n\nThe local flow is: " + fullFileName,
             "(Pushing to config) NiFi Flow Manager 1.0 (© 2019)", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
         {
@@ -1267,9 +1268,9 @@ namespace NiFiFlow
               directoryInfo.Create(); // subdirectory is created when not already exists
               insideTree = false;
             }
-            string nifiConfigPath = ClsZvar.FlowStruc.NifiDirConfig + @"\flow.xml.gz";
+            string nifiConfigPath = Path.Combine(ClsZvar.FlowStruc.NifiDirConfig, "flow.xml.gz");
             FileInfo f = new FileInfo(nifiConfigPath);
-            f.CopyTo(targetDir + @"\" + fileName, true);
+            f.CopyTo(targetDir + Path.DirectorySeparatorChar + fileName, true);
 
             FileInfo fl = new FileInfo(fullFileName);
             fl.CopyTo(nifiConfigPath, true); // copy into conf dir
@@ -1395,7 +1396,7 @@ namespace NiFiFlow
     {
       if (keyData == Keys.F1)
       {
-        FrmHelp folderBrowserDlg = new FrmHelp(ClsZvar.appPath + @"\FrmFlow.htm");
+        FrmHelp folderBrowserDlg = new FrmHelp(Path.Combine(ClsZvar.appPath, "FrmFlow.htm"));
         folderBrowserDlg.Show();
         return true;
       }

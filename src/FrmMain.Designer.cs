@@ -605,7 +605,7 @@ namespace NiFiFlow
 
             //show welcome text
 
-            Browser.DocumentText = ClsZvar.Zfunc.ReadTextFile(ClsZvar.appPath + "\\FrmMain_1.htm");
+            Browser.DocumentText = ClsZvar.Zfunc.ReadTextFile(System.IO.Path.Combine(ClsZvar.appPath, "FrmMain_1.htm"));
 
             //auto minimize
 
@@ -888,7 +888,7 @@ namespace NiFiFlow
             switch (keyData)
             {
                 case Keys.F1:
-                    FrmHelp frmHelp = new FrmHelp(ClsZvar.appPath + @"\FrmMain_2.htm");
+                    FrmHelp frmHelp = new FrmHelp(System.IO.Path.Combine(ClsZvar.appPath, "FrmMain_2.htm"));
                     frmHelp.Show();
                     return true;
 
@@ -900,7 +900,7 @@ namespace NiFiFlow
 
         private void TSMIhelp_Click(object sender, EventArgs e)
         {
-            FrmHelp frmHelp = new FrmHelp(ClsZvar.appPath + @"\FrmMain_2.htm");
+            FrmHelp frmHelp = new FrmHelp(System.IO.Path.Combine(ClsZvar.appPath, "FrmMain_2.htm"));
             frmHelp.Show();
         }
 

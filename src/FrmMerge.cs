@@ -717,7 +717,7 @@ namespace NiFiFlow
 
             if (keyData == Keys.F1)
             {
-                FrmHelp objFrm = new FrmHelp(ClsZvar.appPath + "\\FrmMerge.htm");
+                FrmHelp objFrm = new FrmHelp(Path.Combine(ClsZvar.appPath, "FrmMerge.htm"));
                 objFrm.Show();
                 return true;
             }
