@@ -68,8 +68,13 @@ namespace NiFiFlow
         {
             return xml.IndexOf(tag, start, StringComparison.Ordinal);
         }
-        // Colours tags, attribute names, attribute values and comments of the XML in the box
+        // Colours tags, attribute names, attribute values and comments of the XML in the box,
+        // on the thread of the box (callers run it on a BackgroundWorker)
         public void RenderXmlFile(RichTextBox rtb)
+        {
+            rtb.Invoke((MethodInvoker)delegate { RenderXml(rtb); });
+        }
+        private void RenderXml(RichTextBox rtb)
         {
             string xml = rtb.Text;
             foreach (Match part in XmlPart.Matches(xml))

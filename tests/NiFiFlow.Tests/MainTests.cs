@@ -1,0 +1,86 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using NiFiFlow.Properties;
+using Xunit;
+
+namespace NiFiFlow.Tests
+{
+    public class MainTests
+    {
+        [Fact]
+        public void FieldsLeftAreSavedOnExitAndFilledAgainAtTheNextStart()
+        {
+            using (Layout layout = new Layout())
+            {
+                Settings.Default.NifiFlowLocal = layout.Flows;
+                FrmMain main = Ui.Show(new FrmMain());
+                Assert.Equal(layout.Flows, Ui.Get<TextBox>(main, "FldNifiFlowDirLocal").Text);
+                Ui.Get<TextBox>(main, "FldNifiConfig").Text = layout.Conf;
+                Ui.Get<TextBox>(main, "FldGrid").Text = "3";
+                Ui.Call(main, "FldNifiConfig_Leave", null, EventArgs.Empty);
+                Ui.Call(main, "FrmMain_FormClosing", main, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
+                main.Dispose();
+
+                Settings.Default.Reload();
+                Assert.Equal(layout.Conf, Settings.Default.NifiDirConfig);
+                main = Ui.Show(new FrmMain());
+                Assert.Equal("3", Ui.Get<TextBox>(main, "FldGrid").Text);
+                Assert.Equal(3, ClsZvar.FlowStruc.Grid);
+            }
+        }
+
+        [Fact]
+        public void MenusAndF1OpenTheFlowsWindowAndTheHelpPages()
+        {
+            using (Layout layout = new Layout())
+            {
+                Settings.Default.NifiFlowLocal = layout.Flows;
+                FrmMain main = Ui.Show(new FrmMain());
+                Ui.Call(main, "TSMIniFiFlow_Click", null, EventArgs.Empty);
+                FrmFlow flows = Ui.Open<FrmFlow>();
+                Assert.NotNull(flows);
+
+                Ui.Call(main, "TSMIhelp_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(Ui.Get<string>(Ui.Open<FrmHelp>(), "htmPath")));
+                Message message = new Message();
+                Ui.Call(flows, "ProcessCmdKey", message, Keys.F1);
+                string page = Ui.Get<string>(Ui.Open<FrmHelp>(), "htmPath");
+                Assert.Equal("FrmFlow.htm", Path.GetFileName(page));
+                Assert.True(File.Exists(page));
+            }
+        }
+
+        [Fact]
+        public void NotepadPreferredAndOpenFolderStartTheirProgramWithThePlace()
+        {
+            using (Layout layout = new Layout())
+            {
+                string bin = Path.Combine(layout.Root, "bin");
+                Directory.CreateDirectory(bin);
+                foreach (string program in new[] { "Notepad", "explorer.exe", "editor" })
+                {
+                    File.WriteAllText(Path.Combine(bin, program), "#!/bin/sh\necho \"$1\" > \"$0.out\"\n");
+                    Process.Start("chmod", "+x " + Path.Combine(bin, program)).WaitForExit();
+                }
+                Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+                ClsZvar.FlowStruc.EditorPath = Path.Combine(bin, "editor");
+                string notes = Path.Combine(layout.Flows, "flowA", "notes.xml");
+                File.WriteAllText(notes, "<notes/>");
+
+                FrmFlow form = Ui.Show(new FrmFlow());
+                Ui.Click(form, notes);
+                Ui.Call(form, "ButtonOpenFile_Click", Ui.Get<Button>(form, "ButtonNotePad"), EventArgs.Empty);
+                Ui.Call(form, "ButtonOpenFile_Click", Ui.Get<Button>(form, "ButtonPreferred"), EventArgs.Empty);
+                Ui.Call(form, "CMSTVflows_OpenFolder_Click", null, EventArgs.Empty);
+
+                foreach (string program in new[] { "Notepad", "editor", "explorer.exe" })
+                    Ui.Pump(() => File.Exists(Path.Combine(bin, program + ".out")), 5000);
+                Assert.Equal(notes + "\n", File.ReadAllText(Path.Combine(bin, "Notepad.out")));
+                Assert.Equal(notes + "\n", File.ReadAllText(Path.Combine(bin, "editor.out")));
+                Assert.Equal(Path.GetDirectoryName(notes) + "\n", File.ReadAllText(Path.Combine(bin, "explorer.exe.out")));
+            }
+        }
+    }
+}
