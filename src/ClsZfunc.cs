@@ -77,25 +77,43 @@ namespace NiFiFlow
         private void RenderXml(RichTextBox rtb)
         {
             string xml = rtb.Text;
+            byte[] colors = new byte[xml.Length]; // indexes in the colour table below
             foreach (Match part in XmlPart.Matches(xml))
             {
-                if (part.Value.StartsWith("<!--"))
+                bool comment = part.Value.StartsWith("<!--");
+                Paint(colors, part.Index, part.Length, comment ? 4 : 1);
+                if (!comment)
                 {
-                    ColorText(rtb, part.Index, part.Length, Color.Green);
-                    continue;
-                }
-                ColorText(rtb, part.Index, part.Length, Color.Blue);
-                foreach (Match attribute in XmlAttribute.Matches(part.Value))
-                {
-                    ColorText(rtb, part.Index + attribute.Groups[1].Index, attribute.Groups[1].Length, Color.Red);
-                    ColorText(rtb, part.Index + attribute.Groups[2].Index, attribute.Groups[2].Length, Color.Brown);
+                    foreach (Match attribute in XmlAttribute.Matches(part.Value))
+                    {
+                        Paint(colors, part.Index + attribute.Groups[1].Index, attribute.Groups[1].Length, 2);
+                        Paint(colors, part.Index + attribute.Groups[2].Index, attribute.Groups[2].Length, 3);
+                    }
                 }
             }
+            StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + rtb.Font.Name + @";}}");
+            rtf.Append(@"{\colortbl ;\red0\green0\blue255;\red255\green0\blue0;\red165\green42\blue42;\red0\green128\blue0;}");
+            rtf.Append(@"\f0\fs").Append((int)Math.Round(rtb.Font.SizeInPoints * 2));
+            for (int i = 0; i < xml.Length; i++)
+            {
+                if (i == 0 || colors[i] != colors[i - 1])
+                    rtf.Append(@"\cf").Append(colors[i]).Append(' ');
+                char c = xml[i];
+                if (c == '\\' || c == '{' || c == '}')
+                    rtf.Append('\\').Append(c);
+                else if (c == '\n')
+                    rtf.Append(@"\par ");
+                else if (c > 127)
+                    rtf.Append(@"\u").Append((short)c).Append('?');
+                else if (c != '\r')
+                    rtf.Append(c);
+            }
+            rtb.Rtf = rtf.Append('}').ToString();
         }
-        private void ColorText(RichTextBox rtb, int start, int length, Color color)
+        private void Paint(byte[] colors, int start, int length, int color)
         {
-            rtb.Select(start, length);
-            rtb.SelectionColor = color;
+            for (int i = start; i < start + length; i++)
+                colors[i] = (byte)color;
         }
         // Writes the merged flow as flow.xml.gz into the directory of the merged flow
         public ClsZvar.enumZIPstatus ZipMergedFlow(ClsMerge merged)
