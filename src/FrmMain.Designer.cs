@@ -645,6 +645,10 @@ namespace NiFiFlow
                 //save variables in properties
 
                 SaveProperties();
+
+                //remove the tray icon while the display is still there
+
+                NImain.Visible = false;
             }
         }
 
