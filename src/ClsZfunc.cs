@@ -37,7 +37,7 @@ namespace NiFiFlow
         }
         public void ReadXmlFile(string path, out string data)
         {
-            data = File.ReadAllText(path);
+            ReadXmlFile(path, out data, out int lines);
         }
         public void ReadXmlFile(string path, out string data, out int lines)
         {
