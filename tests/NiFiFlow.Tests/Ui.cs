@@ -79,7 +79,6 @@ namespace NiFiFlow.Tests
     {
         readonly Queue<string> answers;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        public int Answered;
 
         public Dialogs(params string[] answers)
         {
@@ -98,7 +97,6 @@ namespace NiFiFlow.Tests
             if (box != null)
                 box.Text = answer[0];
             controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer[1]).PerformClick();
-            Answered++;
         }
         static IEnumerable<Control> Controls(Control parent)
         {
