@@ -792,6 +792,18 @@ namespace NiFiFlow
                     break;
 
                 case "Close":
+                    //close the other forms first: under Mono, Application.Exit raises their closing events
+                    //while it holds the lock that a finalized (message box) form waits for
+
+                    List<Form> frmOthers = new List<Form>();
+                    foreach (Form frmInstance in Application.OpenForms)
+                    {
+                        if (frmInstance != this)
+                            frmOthers.Add(frmInstance);
+                    }
+                    foreach (Form frmInstance in frmOthers)
+                        frmInstance.Close();
+
                     System.Windows.Forms.Application.Exit();
                     break;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using NiFiFlow.Properties;
 using Xunit;
@@ -49,6 +50,30 @@ namespace NiFiFlow.Tests
                 string page = Ui.Get<string>(Ui.Open<FrmHelp>(), "htmPath");
                 Assert.Equal("FrmFlow.htm", Path.GetFileName(page));
                 Assert.True(File.Exists(page));
+            }
+        }
+
+        [Fact]
+        public void CloseFromTheTrayEndsWithTheFlowsWindowOpenAfterAMessageBox()
+        {
+            using (Layout layout = new Layout())
+            {
+                Settings.Default.NifiFlowLocal = layout.Flows;
+                // the program on a thread of its own, so that a hang fails the test within a time limit
+                Thread program = new Thread(() =>
+                {
+                    FrmMain main = Ui.Show(new FrmMain());
+                    Ui.Call(main, "TSMIniFiFlow_Click", null, EventArgs.Empty);
+                    using (new Dialogs("|OK"))
+                        MessageBox.Show("Shutdown Apache Nifi?");
+                    Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Close"), EventArgs.Empty);
+                });
+                program.Start();
+                bool ended = program.Join(30000);
+                if (!ended)
+                    program.Abort();
+                Assert.True(ended, "Close from the tray hung");
+                Assert.Empty(Application.OpenForms);
             }
         }
 
