@@ -59,14 +59,18 @@ namespace NiFiFlow.Tests
             using (Layout layout = new Layout())
             {
                 Settings.Default.NifiFlowLocal = layout.Flows;
-                // the program on a thread of its own, so that a hang fails the test within a time limit
+                // the program runs on a thread of its own, so that a hang fails the test within a time limit
                 Thread program = new Thread(() =>
                 {
-                    FrmMain main = Ui.Show(new FrmMain());
-                    Ui.Call(main, "TSMIniFiFlow_Click", null, EventArgs.Empty);
-                    using (new Dialogs("|OK"))
-                        MessageBox.Show("Shutdown Apache Nifi?");
-                    Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Close"), EventArgs.Empty);
+                    FrmMain main = new FrmMain();
+                    main.Shown += (sender, e) =>
+                    {
+                        Ui.Call(main, "TSMIniFiFlow_Click", null, EventArgs.Empty);
+                        using (new Dialogs("|OK"))
+                            MessageBox.Show("Shutdown Apache Nifi?");
+                        Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Close"), EventArgs.Empty);
+                    };
+                    Application.Run(main);
                 });
                 program.Start();
                 bool ended = program.Join(30000);
@@ -86,7 +90,7 @@ namespace NiFiFlow.Tests
                 Directory.CreateDirectory(bin);
                 foreach (string program in new[] { "Notepad", "explorer.exe", "editor" })
                 {
-                    File.WriteAllText(Path.Combine(bin, program), "#!/bin/sh\necho \"$1\" > \"$0.out\"\n");
+                    File.WriteAllText(Path.Combine(bin, program), "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.out\"\n");
                     Process.Start("chmod", "+x " + Path.Combine(bin, program)).WaitForExit();
                 }
                 Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
