@@ -114,6 +114,10 @@ namespace NiFiFlow
                     fileSize = Convert.ToString(fiFlow.Length / 1024) + " kB";
                     ValidPath = true;
                 }
+                else
+                {
+                    ValidPath = false;
+                }
             }
             else
             {

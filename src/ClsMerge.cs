@@ -213,7 +213,7 @@ namespace NiFiFlow
                 if (iTag2 > 0)
                 {
                     int iEndTag1;
-                    iEndTag1 = xml.IndexOf("/>", iTag1 + 1);
+                    iEndTag1 = xml.IndexOf("/>", iTag2 + 1);
                     if ((iEndTag1 > 0) && ((iEndTag1 - iTag2) < 50))
                     {
                         int iEndTag2;

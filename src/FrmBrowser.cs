@@ -149,7 +149,7 @@ namespace NiFiFlow
             Process process = new Process();
             process.StartInfo.UseShellExecute = true;
             process.StartInfo.FileName = @"explorer.exe";
-            process.StartInfo.Arguments = "";
+            process.StartInfo.Arguments = ((ClsNodeTag)this.SaveNode.Tag).PfolderName;
             process.Start();
 
             this.Cursor = Cursors.Default;
@@ -203,7 +203,8 @@ namespace NiFiFlow
 
             var xVar = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
 
-            while (xVar != ScrollBars.Vertical && xVar != ScrollBars.None)
+            while (xVar != ScrollBars.Vertical && xVar != ScrollBars.None
+                && this.SplitContainter.SplitterDistance + 10 <= this.SplitContainter.Width - this.SplitContainter.Panel2MinSize - this.SplitContainter.SplitterWidth)
             {
                 xVar = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
                 this.SplitContainter.SplitterDistance = this.SplitContainter.SplitterDistance + 10;

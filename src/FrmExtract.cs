@@ -152,6 +152,10 @@ namespace NiFiFlow
 							}
 						}
 					}
+					else
+					{
+						RTBoutput.MouseWheel += RTBoutput_MouseWheel;
+					}
 					Cursor = Cursors.Default;
 				}
 			}

@@ -163,6 +163,8 @@ namespace NiFiFlow
                 RTBoutput.MouseWheel += new MouseEventHandler(RTBoutput_MouseWheel);
             }
           }
+          else
+            RTBoutput.MouseWheel += new MouseEventHandler(RTBoutput_MouseWheel);
           this.Cursor = Cursors.Default;
         }
       }
@@ -823,7 +825,8 @@ namespace NiFiFlow
                   // Finally after the stuff is calculated and shown, reset the horizontal splitter position
                   ScrollBars status = Zfunc.GetScrollBarStatus(TVflows);
                   int maxit = 0;
-                  while ((status != ScrollBars.Vertical) && (status != ScrollBars.None)) // no scrollbar at all or a vertical scrollbar
+                  while ((status != ScrollBars.Vertical) && (status != ScrollBars.None) // no scrollbar at all or a vertical scrollbar
+                    && (SplitContainter.SplitterDistance + 15 <= SplitContainter.Width - SplitContainter.Panel2MinSize - SplitContainter.SplitterWidth)) // or the splitter at its end
                   {
                     status = Zfunc.GetScrollBarStatus(TVflows);
                     SplitContainter.SplitterDistance = SplitContainter.SplitterDistance + 15;
@@ -969,7 +972,8 @@ namespace NiFiFlow
 
         // Finally after the stuff is calculated and shown, reset the horizontal splitter position
         ScrollBars status = Zfunc.GetScrollBarStatus(TVflows);
-        while ((status != ScrollBars.Vertical) && (status != ScrollBars.None)) // no scrollbar at all or a vertical scrollbar
+        while ((status != ScrollBars.Vertical) && (status != ScrollBars.None) // no scrollbar at all or a vertical scrollbar
+          && (SplitContainter.SplitterDistance + 10 <= SplitContainter.Width - SplitContainter.Panel2MinSize - SplitContainter.SplitterWidth)) // or the splitter at its end
         {
           status = Zfunc.GetScrollBarStatus(TVflows);
           SplitContainter.SplitterDistance = SplitContainter.SplitterDistance + 10;
@@ -1324,6 +1328,7 @@ namespace NiFiFlow
         }
         else // Form for some reason is terminated
         {
+          SendPathToExchangeEvent -= objExchange.SendPathToExchange;
           objExchange = null;
           ButtonMerge_Click(null, null);
         }
@@ -1382,6 +1387,7 @@ namespace NiFiFlow
 
       if (aborted)
       {
+        SendPathToExchangeEvent -= objExchange.SendPathToExchange;
         objExchange = null;
         MergeAllFlows(null, null);
       }

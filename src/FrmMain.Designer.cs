@@ -418,6 +418,7 @@ namespace NiFiFlow
             this.FldViewMode.TabIndex = 20;
             this.TTform.SetToolTip(this.FldViewMode, "The view mode. When selected,  XML is rendered in a WebBrowser control. Otherwise" + " in a RichTextBox control. Both are relatively slow dealing with large files.");
             this.FldViewMode.UseVisualStyleBackColor = true;
+            this.FldViewMode.Leave += new System.EventHandler(FldNifiConfig_Leave);
             this.FldViewMode.MouseHover += new System.EventHandler(EventChangeLabelToolTipText);
             //
             //TIMERmain
@@ -612,7 +613,6 @@ namespace NiFiFlow
             if ((FldAutoMinimize.Checked))
             {
                 TIMERclose.Enabled = true;
-                TIMERclose.Tick += TIMERclose_Tick;
                 TIMERclose.Start();
             }
             else
@@ -882,7 +882,8 @@ namespace NiFiFlow
         {
             //update memory usage
 
-            TSSL1.Text = "Memory usage: " + (Convert.ToInt64(Process.GetCurrentProcess().WorkingSet64) / 1024) + " Kbytes";
+            using (Process current = Process.GetCurrentProcess())
+                TSSL1.Text = "Memory usage: " + (Convert.ToInt64(current.WorkingSet64) / 1024) + " Kbytes";
 
             //start another session of the timer
 

@@ -443,6 +443,8 @@ namespace NiFiFlow
         {
             // Keep track of the current item and the number of selected items
 
+            if (DGV.CurrentRow == null)
+                return;
             rowIndex = DGV.CurrentRow.Index;
             rowSelectCount = DGV.SelectedRows.Count;
             if (rowIndex == DGV.Rows.Count - 1)
@@ -461,8 +463,8 @@ namespace NiFiFlow
 
 
         /// <summary>
-        /// Choosing the row that is already the merge target is refused, and flowCommon is set to
-        /// "". Otherwise the previous maroon row is reset, so only the new row is marked.
+        /// Choosing the row that is already the merge target is refused, and flowCommon keeps its
+        /// old path. Otherwise the previous maroon row is reset, so only the new row is marked.
         /// </summary>
         private void ButtonCommon_Click(object sender, EventArgs e)
         {
@@ -480,7 +482,7 @@ namespace NiFiFlow
                     DGV.CurrentRow.DefaultCellStyle.ForeColor = Color.Maroon;
                 }
                 else
-                    flowCommon = "";
+                    flowCommon = oldFlow;
             }
         }
 
@@ -505,7 +507,7 @@ namespace NiFiFlow
                     DGV.CurrentRow.DefaultCellStyle.ForeColor = Color.Green;
                 }
                 else
-                    flowMerge = "";
+                    flowMerge = oldFlow;
             }
         }
 
