@@ -29,6 +29,11 @@ namespace NiFiFlow.Tests
                 main = Ui.Show(new FrmMain());
                 Assert.Equal("3", Ui.Get<TextBox>(main, "FldGrid").Text);
                 Assert.Equal(3, ClsZvar.FlowStruc.Grid);
+
+                CheckBox viewMode = Ui.Get<CheckBox>(main, "FldViewMode");
+                viewMode.Checked = true;
+                Ui.Call(viewMode, "OnLeave", EventArgs.Empty);
+                Assert.Equal(ClsZvar.enumViewMode.WB, ClsZvar.FlowStruc.ViewMode);
             }
         }
 

@@ -159,6 +159,17 @@ namespace NiFiFlow.Tests
                 Ui.Call(merge, "ButtonNext_Click", null, null);
                 Ui.Call(merge, "ButtonCommon_Click", null, null);
                 Assert.Equal(Path.Combine(layout.Flows, "flowA"), common.Text);
+
+                // the merge row cannot become common, nor the common row merge: both markers stay, so deleting their rows clears both fields
+                Ui.Call(merge, "ButtonFirst_Click", null, null);
+                Ui.Call(merge, "ButtonCommon_Click", null, null);
+                Ui.Call(merge, "ButtonLast_Click", null, null);
+                Ui.Call(merge, "ButtonMerge_Click", null, null);
+                Ui.Call(merge, "ButtonDelete_Click", null, null);
+                Ui.Call(merge, "ButtonDelete_Click", null, null);
+                Assert.Equal("", common.Text);
+                Assert.Equal("", Ui.Get<TextBox>(merge, "FldMergeFlow").Text);
+                Ui.Call(merge, "DGV_KeyUp", grid, new KeyEventArgs(Keys.Down));
             }
         }
     }
