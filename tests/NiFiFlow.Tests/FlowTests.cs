@@ -45,18 +45,12 @@ namespace NiFiFlow.Tests
             {
                 string wide = Path.Combine(layout.Flows, new string('w', 250));
                 Directory.CreateDirectory(wide);
-                // the window runs on a thread of its own, so that a hang fails the test within a time limit
-                System.Threading.Thread window = new System.Threading.Thread(() =>
+                Assert.True(Ui.Ends(() =>
                 {
                     FrmFlow form = Ui.Show(new FrmFlow());
                     Ui.Click(form, wide);
                     form.Dispose();
-                });
-                window.Start();
-                bool ended = window.Join(30000);
-                if (!ended)
-                    window.Abort();
-                Assert.True(ended, "Widening the tree hung");
+                }), "Widening the tree hung");
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using NiFiFlow.Properties;
 using Xunit;
@@ -64,8 +63,7 @@ namespace NiFiFlow.Tests
             using (Layout layout = new Layout())
             {
                 Settings.Default.NifiFlowLocal = layout.Flows;
-                // the program runs on a thread of its own, so that a hang fails the test within a time limit
-                Thread program = new Thread(() =>
+                Assert.True(Ui.Ends(() =>
                 {
                     FrmMain main = new FrmMain();
                     main.Shown += (sender, e) =>
@@ -76,12 +74,7 @@ namespace NiFiFlow.Tests
                         Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Close"), EventArgs.Empty);
                     };
                     Application.Run(main);
-                });
-                program.Start();
-                bool ended = program.Join(30000);
-                if (!ended)
-                    program.Abort();
-                Assert.True(ended, "Close from the tray hung");
+                }), "Close from the tray hung");
                 Assert.Empty(Application.OpenForms);
             }
         }

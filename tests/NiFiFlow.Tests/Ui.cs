@@ -36,6 +36,16 @@ namespace NiFiFlow.Tests
                 Thread.Sleep(20);
             }
         }
+        // Runs the body on a thread of its own, so that a hang fails the test within a time limit
+        public static bool Ends(ThreadStart body)
+        {
+            Thread thread = new Thread(body);
+            thread.Start();
+            bool ended = thread.Join(30000);
+            if (!ended)
+                thread.Abort();
+            return ended;
+        }
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
