@@ -13,12 +13,12 @@ namespace NiFiFlow
         private string filePath;
         private bool ValidPath;
 
-        public event NofifyMergeFormEventHandler NofifyMergeFormEvent;
+        public event NotifyMergeFormEventHandler NotifyMergeFormEvent;
         public void SendPathToExchange()
         {
             if (ValidPath)
             {
-                NofifyMergeFormEvent();
+                NotifyMergeFormEvent();
                 ValidPath = false;
             }
         }
@@ -136,6 +136,6 @@ namespace NiFiFlow
                 }
             }
         }
-        public delegate void NofifyMergeFormEventHandler();
+        public delegate void NotifyMergeFormEventHandler();
     }
 }

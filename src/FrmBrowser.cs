@@ -201,12 +201,12 @@ namespace NiFiFlow
 
             AddDeleteToolStripMenuItem("");
 
-            var xVar = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
+            ScrollBars status = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
 
-            while (xVar != ScrollBars.Vertical && xVar != ScrollBars.None
+            while (status != ScrollBars.Vertical && status != ScrollBars.None
                 && this.SplitContainter.SplitterDistance + 10 <= this.SplitContainter.Width - this.SplitContainter.Panel2MinSize - this.SplitContainter.SplitterWidth)
             {
-                xVar = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
+                status = ClsZvar.Zfunc.GetScrollBarStatus(this.TVnodes);
                 this.SplitContainter.SplitterDistance = this.SplitContainter.SplitterDistance + 10;
             }
 
@@ -220,9 +220,9 @@ namespace NiFiFlow
         //Function to show the unzipped XML file
         private void BrowseXmlFile()
         {
-            string OUT_FILE;
+            string xmlText;
 
-            ClsZvar.Zfunc.UnzipGzip(fullFile, out OUT_FILE);
+            ClsZvar.Zfunc.UnzipGzip(fullFile, out xmlText);
 
             const string xmlPage1 = @"<!DOCTYPE html>
                           <html>
@@ -270,7 +270,7 @@ namespace NiFiFlow
             const string xmlPage2 = @"</body>
                           </html>";
 
-            WBxml.DocumentText = xmlPage1 + OUT_FILE + xmlPage2;
+            WBxml.DocumentText = xmlPage1 + xmlText + xmlPage2;
 
         }
 

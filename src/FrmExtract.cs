@@ -23,19 +23,19 @@ namespace NiFiFlow
 			objMerge = new ClsMerge();
 			objMerge = pObjMerge;
 			LabelFileSelected.Text = objMerge.Ppath;
-			bool bRTB = false;
+			bool bWB = false;
 
 			if (ClsZvar.FlowStruc.ViewMode == ClsZvar.enumViewMode.WB)
 			{
-				bRTB = true;
+				bWB = true;
 			}
 			else
 			{
 				RTBoutput.MouseWheel += RTBoutput_MouseWheel;
 			}
-			RTBoutput.Visible = !bRTB;
-			RTBoutput.Enabled = !bRTB;
-			WBoutput.Visible = bRTB;
+			RTBoutput.Visible = !bWB;
+			RTBoutput.Enabled = !bWB;
+			WBoutput.Visible = bWB;
 
 			// open type
 			this.dataType = (ClsZvar.enumObjMergeData)pDataType;

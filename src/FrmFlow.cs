@@ -326,18 +326,18 @@ namespace NiFiFlow
     private int GetNifiPid()
     {
       int nifiPid = 0;
-      DirectoryInfo Z = new DirectoryInfo(FlowStruc.NifiDirConfig);
-      FileInfo f = new FileInfo(Path.Combine(Z.Parent.FullName, "run", "nifi.pid")); // one level upper from \conf
+      DirectoryInfo diConfig = new DirectoryInfo(FlowStruc.NifiDirConfig);
+      FileInfo f = new FileInfo(Path.Combine(diConfig.Parent.FullName, "run", "nifi.pid")); // one level upper from \conf
       if (f.Exists)
       {
-        using (FileStream R = new FileStream(f.FullName, FileMode.Open, FileAccess.Read))
+        using (FileStream stream = new FileStream(f.FullName, FileMode.Open, FileAccess.Read))
         {
-          using (StreamReader W = new StreamReader(R))
+          using (StreamReader reader = new StreamReader(stream))
           {
-            string str = W.ReadToEnd();
-            if (str.Length > 0)
+            string pidText = reader.ReadToEnd();
+            if (pidText.Length > 0)
             {
-              nifiPid = Convert.ToInt32(str);
+              nifiPid = Convert.ToInt32(pidText);
             }
           }
         }
@@ -1313,7 +1313,7 @@ namespace NiFiFlow
 
         MergeForm = new FrmMerge(objExchange);
 
-        objExchange.NofifyMergeFormEvent += new ClsExchange.NofifyMergeFormEventHandler(MergeForm.NotifyFormMerge);
+        objExchange.NotifyMergeFormEvent += new ClsExchange.NotifyMergeFormEventHandler(MergeForm.NotifyFormMerge);
 
         MergeForm.Show();
 
@@ -1362,7 +1362,7 @@ namespace NiFiFlow
 
               MergeForm = new FrmMerge(objExchange);
 
-              objExchange.NofifyMergeFormEvent += new ClsExchange.NofifyMergeFormEventHandler(MergeForm.NotifyFormMerge);
+              objExchange.NotifyMergeFormEvent += new ClsExchange.NotifyMergeFormEventHandler(MergeForm.NotifyFormMerge);
 
               MergeForm.Show();
 
@@ -1402,8 +1402,8 @@ namespace NiFiFlow
     {
       if (keyData == Keys.F1)
       {
-        FrmHelp folderBrowserDlg = new FrmHelp(Path.Combine(ClsZvar.appPath, "FrmFlow.htm"));
-        folderBrowserDlg.Show();
+        FrmHelp frmHelp = new FrmHelp(Path.Combine(ClsZvar.appPath, "FrmFlow.htm"));
+        frmHelp.Show();
         return true;
       }
       else

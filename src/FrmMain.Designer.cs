@@ -870,8 +870,8 @@ namespace NiFiFlow
 
             //load NiFi flow
 
-            FrmFlow frmFlowCommon = new FrmFlow();
-            frmFlowCommon.Show();
+            FrmFlow frmFlow = new FrmFlow();
+            frmFlow.Show();
 
             //cursor default
 

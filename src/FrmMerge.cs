@@ -531,12 +531,12 @@ namespace NiFiFlow
                 ClsMerges = new List<ClsMerge>();
                 ClsZvar.EnumFlowType eType;
                 ClsMerge objMerge;
-                int iAttribute1 = 0;
-                int iAttribute2 = 0;
+                int iNextIndex = 0;
+                int iIndex = 0;
                 string flowPath;
 
                 // Each row's button cell switches to its own Value and flat style. Non-target rows
-                // get a ClsMerge in grid order. Common gets attribute -1 and the others get 0,1,2
+                // get a ClsMerge in grid order. Common gets index -1 and the others get 0,1,2
                 // in order; for example, rows common,X,merge,Y give -1, 0, skipped, 1. The merge
                 // target is not loaded here.
                 foreach (DataGridViewRow row in DGV.Rows)
@@ -549,24 +549,24 @@ namespace NiFiFlow
                     if (flowPath == FldCommonFlow.Text)
                     {
                         eType = ClsZvar.EnumFlowType.common;
-                        iAttribute2 = -1;
+                        iIndex = -1;
                     }
                     else if( flowPath == FldMergeFlow.Text)
                     {
                         eType = ClsZvar.EnumFlowType.merged;
-                        iAttribute2 = -2;
+                        iIndex = -2;
                     }
                     else
                     {
                         eType = ClsZvar.EnumFlowType.other;
-                        iAttribute2 = iAttribute1;
-                        iAttribute1++;
+                        iIndex = iNextIndex;
+                        iNextIndex++;
                     }
 
                     if (eType != ClsZvar.EnumFlowType.merged)
                     {
                         // The enum's underlying integer is passed as the flow type.
-                        objMerge = new ClsMerge(flowPath, Convert.ToInt32(eType), iAttribute2);
+                        objMerge = new ClsMerge(flowPath, Convert.ToInt32(eType), iIndex);
 
                         ClsMerges.Add(objMerge);
 

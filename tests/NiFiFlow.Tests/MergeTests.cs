@@ -65,7 +65,7 @@ namespace NiFiFlow.Tests
             {
                 int sent = 0;
                 ClsExchange exchange = new ClsExchange(0, layout.Backup);
-                exchange.NofifyMergeFormEvent += () => sent++;
+                exchange.NotifyMergeFormEvent += () => sent++;
                 exchange.SendPathToExchange();
                 Assert.Equal(0, sent);
 
@@ -130,7 +130,7 @@ namespace NiFiFlow.Tests
             {
                 ClsExchange exchange = new ClsExchange(0, Path.Combine(layout.Flows, "flowA"));
                 FrmMerge merge = new FrmMerge(exchange);
-                exchange.NofifyMergeFormEvent += merge.NotifyFormMerge;
+                exchange.NotifyMergeFormEvent += merge.NotifyFormMerge;
                 Ui.Show(merge);
                 foreach (string name in new[] { "flowA", "common", "flowB" })
                 {
