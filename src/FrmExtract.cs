@@ -12,7 +12,7 @@ namespace NiFiFlow
 		private readonly ClsZvar.enumObjMergeData dataType;
 		#endregion Events ...
 
-		public FrmExtract(ClsMerge pObjMerge, int pDataType)
+		public FrmExtract(ClsMerge pObjMerge, ClsZvar.enumObjMergeData pDataType)
 		{
 			InitializeComponent();
 			this.Text = "NiFi Flow Manager 1.0 (© 2019)";
@@ -20,7 +20,6 @@ namespace NiFiFlow
 			this.Cursor = Cursors.WaitCursor;
 			this.Height = Properties.Settings.Default.FrmExtractHeight;
 			this.Width = Properties.Settings.Default.FrmExtractWidth;
-			objMerge = new ClsMerge();
 			objMerge = pObjMerge;
 			LabelFileSelected.Text = objMerge.Ppath;
 			bool bWB = false;
@@ -38,7 +37,7 @@ namespace NiFiFlow
 			WBoutput.Visible = bWB;
 
 			// open type
-			this.dataType = (ClsZvar.enumObjMergeData)pDataType;
+			this.dataType = pDataType;
 		}
 		private void FrmExtract_Load(object sender, EventArgs e)
 		{
@@ -67,7 +66,7 @@ namespace NiFiFlow
 					}
 					else
 					{
-						if (objMerge.PflowType == 2)
+						if (objMerge.PflowType == (int)ClsZvar.EnumFlowType.other)
 						{
 							WBoutput.DocumentText = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\"?>\n" + objMerge.PtxtExtract;
 						}

@@ -602,7 +602,7 @@ namespace NiFiFlow
       ClsNodeTag nt;
 
       // 2019-06-19 Nodes creation optimalization
-      String root = FlowStruc.NifiFlowLocal.Split(Path.DirectorySeparatorChar).GetValue(0).ToString().Replace(TVflows.PathSeparator, "");
+      String root = FlowStruc.NifiFlowLocal.Split(Path.DirectorySeparatorChar)[0].Replace(TVflows.PathSeparator, "");
 
       // adding all drives on the PC/Notebook to the tree
       foreach (DriveInfo drive in driveInfo)
@@ -715,11 +715,11 @@ namespace NiFiFlow
     private string MakeTargetPath(string nifiPath, int Level)
     {
       StringBuilder S = new StringBuilder();
-      Array split = nifiPath.Split(Path.DirectorySeparatorChar);
+      string[] split = nifiPath.Split(Path.DirectorySeparatorChar);
 
       for (int i = 0; i < Level; i++)
       {
-        S.Append(split.GetValue(i));
+        S.Append(split[i]);
         if ((i < Level - 1) || (i == 0))
           S.Append(Path.DirectorySeparatorChar);
       }
@@ -987,15 +987,15 @@ namespace NiFiFlow
     // ===========================================================================================================
     private TreeNode GetTreeviewNode(string pPath)
     {
-      Array arr = pPath.Split(Path.DirectorySeparatorChar);
-      string pNode = arr.GetValue(arr.Length - 1).ToString();
+      string[] arr = pPath.Split(Path.DirectorySeparatorChar);
+      string pNode = arr[arr.Length - 1];
       TreeNode[] TN = TVflows.Nodes.Find(pNode, true);
 
       TreeNode TaTN;
 
       for (int i = 0; i < TN.Length; i++)
       {
-        TaTN = (TreeNode)TN.GetValue(i);
+        TaTN = TN[i];
         if (AdjustedFullPath(in TaTN) == pPath)
           return TaTN;
       }

@@ -587,7 +587,7 @@ namespace NiFiFlow
 
             //display memory usage
 
-            TSSL1.Text = "Memory usage: " + (Convert.ToInt64(Process.GetCurrentProcess().WorkingSet64) / 1024) + " Kbytes";
+            TSSL1.Text = "Memory usage: " + (Process.GetCurrentProcess().WorkingSet64 / 1024) + " Kbytes";
 
             //start timer
 
@@ -595,7 +595,7 @@ namespace NiFiFlow
 
             //auto open Flow viewer
 
-            if ((FldAutoStart.Checked))
+            if (FldAutoStart.Checked)
             {
                 TSMIniFiFlow_Click(null, null);
             }
@@ -610,7 +610,7 @@ namespace NiFiFlow
 
             //auto minimize
 
-            if ((FldAutoMinimize.Checked))
+            if (FldAutoMinimize.Checked)
             {
                 TIMERclose.Enabled = true;
                 TIMERclose.Start();
@@ -631,7 +631,7 @@ namespace NiFiFlow
         {
             //don't close the form, instead hide it, so Application doesn't close
 
-            if ((e.CloseReason == CloseReason.UserClosing))
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 DisplayForms(false);
@@ -675,7 +675,7 @@ namespace NiFiFlow
         {
             //minimize the main form when minimized
 
-            if ((this.WindowState == FormWindowState.Minimized))
+            if (this.WindowState == FormWindowState.Minimized)
             {
                 DisplayForms(false);
             }
@@ -733,7 +733,7 @@ namespace NiFiFlow
             Properties.Settings.Default.EditorAlias = ClsZvar.FlowStruc.EditorAlias;
             Properties.Settings.Default.FlowCommon = ClsZvar.FlowStruc.FlowCommon;
             Properties.Settings.Default.FlowMerged = ClsZvar.FlowStruc.FlowMerged;
-            Properties.Settings.Default.Grid = Convert.ToInt32(ClsZvar.FlowStruc.Grid);
+            Properties.Settings.Default.Grid = ClsZvar.FlowStruc.Grid;
             Properties.Settings.Default.AutoStart = ClsZvar.FlowStruc.AutoStart;
             Properties.Settings.Default.AutoCollapse = ClsZvar.FlowStruc.AutoCollapse;
             Properties.Settings.Default.AutoRender = ClsZvar.FlowStruc.AutoRender;
@@ -819,9 +819,9 @@ namespace NiFiFlow
                 {
                     frmInstance.Visible = parDisplay;
                 }
-                if ((parDisplay))
+                if (parDisplay)
                 {
-                    if ((frmInstance.WindowState == FormWindowState.Minimized))
+                    if (frmInstance.WindowState == FormWindowState.Minimized)
                     {
                         frmInstance.WindowState = FormWindowState.Normal;
                     }
@@ -830,7 +830,7 @@ namespace NiFiFlow
 
             //signal the user
 
-            if ((parDisplay))
+            if (parDisplay)
             {
                 ActivateMainForm();
 
@@ -883,7 +883,7 @@ namespace NiFiFlow
             //update memory usage
 
             using (Process current = Process.GetCurrentProcess())
-                TSSL1.Text = "Memory usage: " + (Convert.ToInt64(current.WorkingSet64) / 1024) + " Kbytes";
+                TSSL1.Text = "Memory usage: " + (current.WorkingSet64 / 1024) + " Kbytes";
 
             //start another session of the timer
 

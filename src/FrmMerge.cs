@@ -57,7 +57,7 @@ namespace NiFiFlow
         /// <summary>
         /// Rebuilt on every Execute: one entry per non-target row, in grid order, followed by the
         /// merged result as the last entry. DGV_CellContentClick looks entries up by Ppath, and
-        /// ButtonSave_Click looks them up by PflowType 1.
+        /// ButtonSave_Click looks them up by the merged flow type.
         /// </summary>
         List<ClsMerge> ClsMerges;
 
@@ -566,7 +566,7 @@ namespace NiFiFlow
                     if (eType != ClsZvar.EnumFlowType.merged)
                     {
                         // The enum's underlying integer is passed as the flow type.
-                        objMerge = new ClsMerge(flowPath, Convert.ToInt32(eType), iIndex);
+                        objMerge = new ClsMerge(flowPath, (int)eType, iIndex);
 
                         ClsMerges.Add(objMerge);
 
@@ -598,7 +598,7 @@ namespace NiFiFlow
 
                 objMerge = new ClsMerge();
                 objMerge.Ppath = FldMergeFlow.Text;
-                objMerge.PflowType = 1;
+                objMerge.PflowType = (int)ClsZvar.EnumFlowType.merged;
                 objMerge.MergeFlows(ClsMerges);
                 ClsMerges.Add(objMerge);
 
@@ -640,8 +640,8 @@ namespace NiFiFlow
         /// <summary>
         /// Only the button column (index 4) reacts, and cells still showing "waiting..." are
         /// ignored. The first ClsMerge whose Ppath matches the row's path is shown. An input flow
-        /// with PvalidFile opens two FrmExtract windows, with modes 0 and 1. The merged result
-        /// (flow type 1) opens only the mode 1 window.
+        /// with PvalidFile opens two FrmExtract windows, source and extract. The merged result
+        /// (merged flow type) opens only the extract window.
         /// </summary>
         private void DGV_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -661,14 +661,14 @@ namespace NiFiFlow
                             FrmExtract objFrm;
 
                             // First show the other flow (not for the merged flow)
-                            if(objMerge.PvalidFile && objMerge.PflowType != 1)
+                            if(objMerge.PvalidFile && objMerge.PflowType != (int)ClsZvar.EnumFlowType.merged)
                             {
-                                objFrm = new FrmExtract(objMerge, 0);
+                                objFrm = new FrmExtract(objMerge, ClsZvar.enumObjMergeData.source);
                                 objFrm.Show();
                             }
 
                             // Now show the flow itself
-                            objFrm = new FrmExtract(objMerge, 1);
+                            objFrm = new FrmExtract(objMerge, ClsZvar.enumObjMergeData.extract);
                             objFrm.Show();
                             
                             break;
@@ -681,14 +681,14 @@ namespace NiFiFlow
 
 
         /// <summary>
-        /// Only the first entry with flow type 1 and valid content is archived. If none is valid,
+        /// Only the first entry with the merged flow type and valid content is archived. If none is valid,
         /// nothing happens and no message appears.
         /// </summary>
         private void ButtonSave_Click(object sender, EventArgs e)
         {
             foreach (ClsMerge obj in ClsMerges)
             {
-                if (obj.PflowType == 1 && obj.PvalidContent)
+                if (obj.PflowType == (int)ClsZvar.EnumFlowType.merged && obj.PvalidContent)
                 {
                     switch (ClsZvar.Zfunc.ZipMergedFlow(obj))
                     {

@@ -26,7 +26,7 @@ namespace NiFiFlow.Tests
                 Assert.Contains("<!--", common.PtxtExtract);
                 Assert.StartsWith("<processGroup>", others[0].PtxtExtract);
 
-                ClsMerge merged = new ClsMerge { Ppath = layout.Flows, PflowType = 1 };
+                ClsMerge merged = new ClsMerge { Ppath = layout.Flows, PflowType = (int)ClsZvar.EnumFlowType.merged };
                 merged.MergeFlows(others.Prepend(common).ToList());
 
                 Assert.True(merged.PvalidContent);
@@ -52,7 +52,7 @@ namespace NiFiFlow.Tests
                 Layout.Write(Path.Combine(layout.Flows, "open"), "<flowController><rootGroup>");
                 Assert.False(new ClsMerge(Path.Combine(layout.Flows, "open"), 0, -1).PvalidContent);
 
-                ClsMerge merged = new ClsMerge { Ppath = layout.Flows, PflowType = 1 };
+                ClsMerge merged = new ClsMerge { Ppath = layout.Flows, PflowType = (int)ClsZvar.EnumFlowType.merged };
                 merged.MergeFlows(new[] { new ClsMerge(Path.Combine(layout.Flows, "common"), 0, -1), noGroup }.ToList());
                 Assert.False(merged.PvalidContent);
             }
