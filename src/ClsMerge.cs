@@ -225,9 +225,9 @@ namespace NiFiFlow
                             string btmCut;
                             btmCut = xml.Substring((iEndTag1 + 2), (iEndTag2 - iEndTag1 - 3)).TrimEnd(' ');
                             int iMaxGridWidth = ClsZvar.FlowStruc.Grid;
-                            int step = (Index % iMaxGridWidth) * 410;
-                            int step2 = (Index / iMaxGridWidth) * 205;
-                            string newPositionString = "      <position x=\"" + step + ".0\" y=\"" + step2 + ".0\"/>";
+                            int positionX = (Index % iMaxGridWidth) * 410;
+                            int positionY = (Index / iMaxGridWidth) * 205;
+                            string newPositionString = "      <position x=\"" + positionX + ".0\" y=\"" + positionY + ".0\"/>";
                             txtExtract = topCut + newPositionString + btmCut;
                             validContent = true;
                         }
