@@ -681,8 +681,8 @@ namespace NiFiFlow
 
 
         /// <summary>
-        /// Only the first entry with the merged flow type and valid content is archived. If none is valid,
-        /// nothing happens and no message appears.
+        /// Only the first entry with the merged flow type and valid content is archived. If none is
+        /// valid, nothing happens and no message appears.
         /// </summary>
         private void ButtonSave_Click(object sender, EventArgs e)
         {
