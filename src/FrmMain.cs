@@ -810,9 +810,14 @@ namespace NiFiFlow
 
         private void DisplayForms(bool parDisplay)
         {
-            //show/hide forms
+            //show/hide forms, over a copy of Application.OpenForms and with the Resize handler off: under Mono, showing
+            //a minimised form raises its Resize while it still reads minimised, and the handler would hide the forms again
 
+            this.Resize -= FrmMain_Resize;
+            List<Form> frmOpen = new List<Form>();
             foreach (Form frmInstance in Application.OpenForms)
+                frmOpen.Add(frmInstance);
+            foreach (Form frmInstance in frmOpen)
             {
                 if ((frmInstance.Name != "FrmFlow") && (frmInstance.Name != "FrmMerge") && (frmInstance.Name != "FrmExtract"))
                 {
@@ -826,6 +831,7 @@ namespace NiFiFlow
                     }
                 }
             }
+            this.Resize += FrmMain_Resize;
 
             //signal the user
 

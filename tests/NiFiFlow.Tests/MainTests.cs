@@ -80,6 +80,40 @@ namespace NiFiFlow.Tests
         }
 
         [Fact]
+        public void DisplayFromTheTrayAfterMinimisingRestoresTheMainWindow()
+        {
+            using (Layout layout = new Layout())
+            {
+                Settings.Default.NifiFlowLocal = layout.Flows;
+                Exception error = null;
+                bool visible = false, hideOffered = false;
+                FormWindowState state = FormWindowState.Minimized;
+                Assert.True(Ui.Ends(() =>
+                {
+                    FrmMain main = new FrmMain();
+                    EventHandler once = null; // Mono raises Shown again each time the form is shown
+                    main.Shown += once = (sender, e) =>
+                    {
+                        main.Shown -= once;
+                        main.WindowState = FormWindowState.Minimized;
+                        Ui.Pump(() => !main.Visible, 3000);
+                        try { Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Display"), EventArgs.Empty); }
+                        catch (Exception exception) { error = exception.InnerException; }
+                        visible = main.Visible;
+                        state = main.WindowState;
+                        hideOffered = Ui.Get<ToolStripMenuItem>(main, "TSMIhide").Available;
+                        Ui.Call(main, "NImainEvents", new ToolStripMenuItem("Close"), EventArgs.Empty);
+                    };
+                    Application.Run(main);
+                }), "Display from the tray hung");
+                Assert.Null(error);
+                Assert.True(visible);
+                Assert.Equal(FormWindowState.Normal, state);
+                Assert.True(hideOffered);
+            }
+        }
+
+        [Fact]
         public void NotepadPreferredAndOpenFolderStartTheirProgramWithThePlace()
         {
             using (Layout layout = new Layout())
